@@ -35,11 +35,11 @@ namespace zalbetor
             return 列[6] != "";
         }
 
-        public static void get_汉字_解释(string str_字, ref string str_汉字, ref string str_eight, ref string str_写法来源)
+        public static void get_汉字_解释(string str_字, ref string str_繁体, ref string str_繁体笔画, ref string str_写法来源)
         {
             string[] 列 = 查询("select 繁体, 繁体笔画, 写法来源 from 汉字 where 汉字 = @值", str_字);
-            str_汉字 = 列[0];
-            str_eight = 列[1];
+            str_繁体 = 列[0];
+            str_繁体笔画 = 列[1];
             str_写法来源 = 列[2];
         }
 
